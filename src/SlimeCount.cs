@@ -1,0 +1,4 @@
+public class SlimeCount
+{
+    public static int count;
+}

@@ -1,0 +1,4 @@
+public class Timer
+{
+    public static float timer = 180;
+}
