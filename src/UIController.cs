@@ -57,15 +57,15 @@ public class UIController : MonoBehaviour
         copyDonuts.text = player.cn.ToString();
         panel.SetActive(true);
         // Missing "record" key reads as 0, so the first positive score becomes the record.
-        int currentResult = PlayerPrefs.GetInt("record");
+        int bestResult = PlayerPrefs.GetInt("record");
         // Bonus is one point per three cn, integer division: 10 number and 7 cn give 12.
-        if ((player.number + (player.cn / 3)) > currentResult) //bonyc ot nahojdenia profita 
+        if ((player.number + (player.cn / 3)) > bestResult) //bonyc ot nahojdenia profita 
         {
-            currentResult = player.number + (player.cn / 3);
+            bestResult = player.number + (player.cn / 3);
         }
-        record.text = currentResult.ToString();
+        record.text = bestResult.ToString();
         result.text = (player.number + (player.cn / 3)).ToString();
-        PlayerPrefs.SetInt("record", currentResult); //zapis rekorda 
+        PlayerPrefs.SetInt("record", bestResult); //zapis rekorda 
         Time.timeScale = 0f; //stop
     }
 
