@@ -24,7 +24,7 @@ public class Program
     }
     public static void Play(int seconds)
     {
-        for (int i = 0; i < seconds * 64; i++)
+        for (int i = 0; i < seconds * Time.frameRate; i++)
         {
             canvas.SendMessage("Update");
         }

@@ -24,7 +24,8 @@ namespace UnityEngine
     public static class Time
     {
         public static float timeScale = 1f;
-        public static float deltaTime => timeScale / 64; //64 frames a second
+        public const int frameRate = 64;
+        public static float deltaTime => timeScale / frameRate;
     }
 
     public static class PlayerPrefs
